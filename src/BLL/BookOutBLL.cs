@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using TeachBookManagerModel;
 
 namespace TeachBookManagerBLL
@@ -7,7 +8,7 @@ namespace TeachBookManagerBLL
     {
         public BookOut GetBookOutInfo(int id)
         {
-            return DbHelper.Query<BookOut>("select * from BookOut where id=@p0", id).Find(b => true);
+            return DbHelper.Query<BookOut>("select * from BookOut where id=@p0", id).FirstOrDefault();
         }
 
         public int AddBookOut(BookOut b)

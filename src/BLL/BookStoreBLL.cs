@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using TeachBookManagerModel;
 
 namespace TeachBookManagerBLL
@@ -7,7 +8,7 @@ namespace TeachBookManagerBLL
     {
         public BookStore GetBookStoreInfo(int id)
         {
-            return DbHelper.Query<BookStore>("select * from BookStore where id=@p0", id).Find(b => true);
+            return DbHelper.Query<BookStore>("select * from BookStore where id=@p0", id).FirstOrDefault();
         }
 
         public int AddBookStore(BookStore b)

@@ -1,3 +1,4 @@
+using System.Linq;
 using TeachBookManagerModel;
 
 namespace TeachBookManagerBLL
@@ -6,7 +7,7 @@ namespace TeachBookManagerBLL
     {
         public Users Login(string username, string password)
         {
-            return DbHelper.Query<Users>("select * from Users where username=@p0 and password=@p1", username, password).Find(u => true);
+            return DbHelper.Query<Users>("select * from Users where username=@p0 and password=@p1", username, password).FirstOrDefault();
         }
     }
 }
