@@ -40,7 +40,7 @@ namespace TeachBookManager
             }
             else
             {
-                total = bookstorebll.GetBookStoreCount();
+                total = bookstorebll.GetBookStoreCount(keyword);
                 pagecount = total / pagesize;
                 if (total % pagesize > 0)
                 {

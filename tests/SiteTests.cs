@@ -103,8 +103,8 @@ namespace TeachBookManager.Tests
             Assert.Equal(10, Rows(first));
             Assert.Contains("pageid=2&amp;keyword=" + key, first);
             Assert.Equal(1, Rows(await Get("index.aspx?pageid=2&keyword=" + key)));
-            int total = int.Parse(Regex.Match(first, "id=\"total\">(\\d+)<").Groups[1].Value);
-            Assert.Contains("id=\"pagecount\">" + (total + 9) / 10 + "<", first);
+            Assert.Contains("id=\"total\">11<", first);
+            Assert.Contains("id=\"pagecount\">2<", first);
         }
 
         [Fact]

@@ -28,9 +28,9 @@ namespace TeachBookManagerBLL
             return DbHelper.Execute("delete from BookStore where id=@p0", id);
         }
 
-        public int GetBookStoreCount()
+        public int GetBookStoreCount(string keyword)
         {
-            return DbHelper.Count("select count(*) from BookStore");
+            return DbHelper.Count("select count(*) from BookStore where instr(bookname,@p0)>0", keyword);
         }
 
         public List<BookStore> GetBookStoreList(int pagesize, int pageid, string keyword)
