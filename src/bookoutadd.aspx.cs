@@ -13,7 +13,7 @@ namespace TeachBookManager
         protected int id;
         protected BookStore bookstore = new BookStore();
         private BookStoreBLL bookstorebll = new BookStoreBLL();
-        private BookOutBLL booksoutbll = new BookOutBLL();
+        private BookOutBLL bookoutbll = new BookOutBLL();
 
         protected override void ShowPage()
         {
@@ -31,7 +31,7 @@ namespace TeachBookManager
                 bookout.signer = FPRequest.GetString("signer");
                 bookout.note = FPRequest.GetString("note");
                 bookout.uid = user.id;
-                int r = booksoutbll.AddBookOut(bookout);
+                int r = bookoutbll.AddBookOut(bookout);
                 if (r > 0)
                 {
                     Response.Redirect("bookout.aspx?id=" + id.ToString());

@@ -13,14 +13,14 @@ namespace TeachBookManager
         protected int id;
         protected int bookid;
         private BookStoreBLL bookstorebll = new BookStoreBLL();
-        private BookOutBLL booksoutbll = new BookOutBLL();
+        private BookOutBLL bookoutbll = new BookOutBLL();
         protected BookStore bookstore = new BookStore();
         protected BookOut bookoutinfo = new BookOut();
         protected override void ShowPage()
         {
             id = FPRequest.GetInt("id");
             bookid = FPRequest.GetInt("bookid");
-                bookoutinfo = booksoutbll.GetBookOutInfo(id);
+                bookoutinfo = bookoutbll.GetBookOutInfo(id);
                 if(bookoutinfo == null)
                 {
                     AddErr("出库单已被删除或者不存在");
@@ -38,7 +38,7 @@ namespace TeachBookManager
                         bookoutinfo.stucla = FPRequest.GetString("class");
                         bookoutinfo.signer = FPRequest.GetString("signer");
                         bookoutinfo.note = FPRequest.GetString("note");
-                        int r = booksoutbll.UpdateBookOut(bookoutinfo);
+                        int r = bookoutbll.UpdateBookOut(bookoutinfo);
                         if (r > 0)
                         {
                             Response.Redirect("bookout.aspx?id=" + bookid);
