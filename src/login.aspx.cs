@@ -13,8 +13,8 @@ namespace TeachBookManager
         {
             if (this.ispost)
             {
-                string username = FangPage.Template.FPRequest.GetString("username");
-                string password = FangPage.Template.FPRequest.GetString("password");
+                string username = FPRequest.GetString("username");
+                string password = FPRequest.GetString("password");
                 UsersBLL bll = new UsersBLL();
                 Users u = bll.Login(username, password);
                 if (u != null)
